@@ -1,0 +1,41 @@
+using Unity;
+using Xunit;
+using VallaLio.Seed.Adapter;
+using VallaLio.Seed.Dependency.Unity;
+using VallaLio.Seed.Logging;
+using VallaLio.Seed.NLayer.Data;
+using VallaLio.Seed.Serialize;
+using VallaLio.Seed.Validator;
+using VallaLio.Solution.LoyaltyPosProvider.Helper;
+
+namespace VallaLio.Solution.LoyaltyPosProvider.Tests
+{
+    public class BootstrappingTests
+    {
+        private class RecordingInitializer : IDataInitializer
+        {
+            public int Runs;
+
+            public void Configure()
+            {
+                Runs++;
+            }
+        }
+
+        [Fact]
+        public void InitializeSetsProvidersAndConfiguresDataOnce()
+        {
+            var initializer = new RecordingInitializer();
+            UnityDiContainerProvider.Container.RegisterInstance<IDataInitializer>("LoyaltyPosProviderContext", initializer);
+
+            UnityBootstrapping.Initialize();
+            UnityBootstrapping.Initialize();
+
+            Assert.NotNull(TypeAdapterFactory.Provider);
+            Assert.NotNull(LoggerFactory.Provider);
+            Assert.NotNull(EntityValidatorFactory.Provider);
+            Assert.NotNull(SerializerFactory.Provider);
+            Assert.Equal(1, initializer.Runs);
+        }
+    }
+}
