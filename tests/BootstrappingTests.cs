@@ -1,3 +1,4 @@
+using System.Threading;
 using Unity;
 using Xunit;
 using VallaLio.Seed.Adapter;
@@ -14,11 +15,13 @@ namespace VallaLio.Solution.LoyaltyPosProvider.Tests
     {
         private class RecordingInitializer : IDataInitializer
         {
+            public readonly ManualResetEventSlim Release = new ManualResetEventSlim();
             public int Runs;
 
             public void Configure()
             {
                 Runs++;
+                Release.Wait();
             }
         }
 
@@ -28,7 +31,15 @@ namespace VallaLio.Solution.LoyaltyPosProvider.Tests
             var initializer = new RecordingInitializer();
             UnityDiContainerProvider.Container.RegisterInstance<IDataInitializer>("LoyaltyPosProviderContext", initializer);
 
-            UnityBootstrapping.Initialize();
+            var first = new Thread(UnityBootstrapping.Initialize);
+            var second = new Thread(UnityBootstrapping.Initialize);
+            first.Start();
+            SpinWait.SpinUntil(() => initializer.Runs == 1);
+            second.Start();
+            SpinWait.SpinUntil(() => second.ThreadState == ThreadState.WaitSleepJoin, 5000);
+            initializer.Release.Set();
+            first.Join();
+            second.Join();
             UnityBootstrapping.Initialize();
 
             Assert.NotNull(TypeAdapterFactory.Provider);

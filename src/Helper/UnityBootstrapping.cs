@@ -11,7 +11,7 @@ namespace VallaLio.Solution.LoyaltyPosProvider.Helper
     public static class UnityBootstrapping
     {
         private static readonly object ThisLock = new object();
-        private static bool initialized = false;
+        private static volatile bool initialized = false;
 
         public static void Initialize()
         {
@@ -19,6 +19,9 @@ namespace VallaLio.Solution.LoyaltyPosProvider.Helper
             {
                 lock (ThisLock)
                 {
+                    if (initialized)
+                        return;
+
                     // The Unity provider must be set before the container is requested, because
                     // the factories below are resolved from that container.
                     DiContainerFactory.SetProvider(new UnityDiContainerProvider());
