@@ -34,7 +34,7 @@ namespace VallaLio.Solution.LoyaltyPosProvider.Tests
             var first = new Thread(UnityBootstrapping.Initialize);
             var second = new Thread(UnityBootstrapping.Initialize);
             first.Start();
-            SpinWait.SpinUntil(() => initializer.Runs == 1);
+            SpinWait.SpinUntil(() => initializer.Runs == 1, 5000);
             second.Start();
             SpinWait.SpinUntil(() => second.ThreadState == ThreadState.WaitSleepJoin, 5000);
             initializer.Release.Set();
